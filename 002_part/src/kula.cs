@@ -1,0 +1,21 @@
+using UnityEngine;
+
+[System.Serializable]
+public class kula : MonoBehaviour
+{
+
+    public GameObject fail;
+
+	
+	public virtual void  OnTriggerEnter ( Collider other  ){
+		// Only the "fura" tag shows the fail object; nothing here hides it.
+		if (other.gameObject.tag == "fura"){
+		
+			fail.SetActive(true);
+		
+		}
+	}
+
+
+    public virtual void Main() { }
+}

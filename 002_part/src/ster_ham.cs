@@ -1,0 +1,11 @@
+using System;
+using Boo.Lang.Runtime;
+using UnityEngine;
+
+[Serializable]
+public class ster_ham : MonoBehaviour {
+  public GUITexture pedal;
+
+  public GUITexture wcisniety;
+
+}

@@ -1,0 +1,53 @@
+using Boo.Lang.Runtime;
+using System;
+using System.Collections;
+using UnityEngine;
+
+[Serializable]
+public class wybierzauto_wlewo : MonoBehaviour {
+  public void OnMouseDown()
+  {
+    // Positions run 1 to 4; each step shifts the camera 5 units left.
+    if (kamera_wmenu.pozauto > 1)
+    {
+      audio.PlayOneShot(klik);
+      var x = kamera_aut.transform.position.x - 5;
+      var y = kamera_aut.transform.position;
+      y.x = x;
+      kamera_aut.transform.position = y;
+      kamera_wmenu.pozauto--;
+      // Only the first click starts petla; later ones add half a second each.
+      if (ile > 0)
+      ile++;
+      else
+      {
+        ile++;
+        StartCoroutine_Auto(petla());
+      }
+    }
+  }
+
+  /// <summary>
+  /// Static moment stays true until every counted click has waited 0.5 s.
+  /// </summary>
+  public IEnumerator petla()
+  {
+    moment = true;
+    while (ile > 0)
+    {
+      yield return new WaitForSeconds(0.5f);
+      ile--;
+    }
+    moment = false;
+    yield break;
+  }
+
+  public GameObject kamera_aut;
+
+  public static bool moment;
+
+  public byte ile;
+
+  public AudioClip klik;
+
+}

@@ -1,0 +1,71 @@
+using Boo.Lang.Runtime;
+using System;
+using System.Collections;
+using UnityEngine;
+
+[Serializable]
+public class wybierzlvl_wprawo : MonoBehaviour {
+  public IEnumerator Start()
+  {
+    // Restores the saved level position; an unsaved 0 becomes 1 after the delay.
+    kamera_wmenu.pozlvl = (byte) PlayerPrefs.GetInt("s1przesunnalvl");
+    yield return new WaitForSeconds(0.3f);
+    if (kamera_wmenu.pozlvl == 0) kamera_wmenu.pozlvl = 1;
+    yield return new WaitForSeconds(0.1f);
+    // Position 1 gives x -218.11, position 7 gives -191.71, matching the 4.4 step per click.
+    var x = -222.51f + (kamera_wmenu.pozlvl) * 4.4f;
+    var y = kamera_aut.transform.position;
+    y.x = x;
+    kamera_aut.transform.position = y;
+    if (PlayerPrefs.GetInt("s1max") > 25) gratulacje.SetActive(true);
+    yield break;
+  }
+
+  public void OnMouseDown()
+  {
+    // Upper bound 7 matches the range restored in Start.
+    if (kamera_wmenu.pozlvl < 7)
+    {
+      audio.PlayOneShot(klik);
+      var x = kamera_aut.transform.position.x + 4.4f;
+      var y = kamera_aut.transform.position;
+      y.x = x;
+      kamera_aut.transform.position = y;
+      kamera_wmenu.pozlvl++;
+      // Only the first click starts petla; later ones add half a second each.
+      if (ile > 0)
+      ile++;
+      else
+      {
+        ile++;
+        StartCoroutine_Auto(petla());
+      }
+    }
+  }
+
+  /// <summary>
+  /// Static moment stays true until every counted click has waited 0.5 s.
+  /// </summary>
+  public IEnumerator petla()
+  {
+    moment = true;
+    while (ile > 0)
+    {
+      yield return new WaitForSeconds(0.5f);
+      ile--;
+    }
+    moment = false;
+    yield break;
+  }
+
+  public GameObject kamera_aut;
+
+  public static bool moment;
+
+  public byte ile;
+
+  public AudioClip klik;
+
+  public GameObject gratulacje;
+
+}

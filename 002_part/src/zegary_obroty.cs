@@ -1,0 +1,98 @@
+using UnityEngine;
+using System.Collections;
+
+[System.Serializable]
+public class zegary_obroty : MonoBehaviour
+{
+	public  bool zeruje;
+
+   [System.NonSerialized]
+   public static float glossil;
+   [System.NonSerialized]
+   public static byte dozera;
+public GameObject wskazowka;
+
+	// Use this for initialization
+	public void Start ()
+	{
+		zeruje = false;
+		dozera = 30;
+	}
+	
+	// Update is called once per frame
+	public  void Update ()
+	{
+		if(CarControl.waha == true && !zasady.koniec)
+        {
+            if (CarControl.EngineRPM > 0)
+            {
+                if (CarControl.EngineRPM < 2200)
+                {
+                    // Angle grows linearly with engine speed, e.g. 1000 RPM with dozera 30 gives
+                    // -100 - 30 = -130 degrees.
+                    float y = -CarControl.EngineRPM / 10 - dozera;
+                    Vector3 temp = wskazowka.transform.eulerAngles;
+                    temp.z = y;
+                    wskazowka.transform.eulerAngles = temp;
+                }
+                else
+                {
+                    // At 2200 RPM or more the needle is held at -250 degrees.
+                    int y = -250;
+                     Vector3 temp = wskazowka.transform.eulerAngles;
+                    temp.z = y;
+                    wskazowka.transform.eulerAngles = temp;
+                }
+            }
+            // Negative RPM uses the mirrored formula, so -1000 also gives -130; exactly 0 RPM
+            // leaves the needle where it is.
+            if (CarControl.EngineRPM < 0)
+            {
+                if (CarControl.EngineRPM > -2200)
+                {
+                    float y = CarControl.EngineRPM / 10 - dozera;
+                    Vector3 temp = wskazowka.transform.eulerAngles;
+                    temp.z = y;
+                    wskazowka.transform.eulerAngles = temp;
+                }
+                else
+                {
+                    int y = -250;
+                     Vector3 temp = wskazowka.transform.eulerAngles;
+                    temp.z = y;
+                    wskazowka.transform.eulerAngles = temp;
+                }
+            }
+
+        }
+		else
+		{
+            // Unity reads eulerAngles back in 0..360, so a needle set to -130 reads 230 here.
+            glossil = (351 - wskazowka.transform.eulerAngles.z) / 100;
+            if(!zeruje)   { StartCoroutine(zerujobroty()); StartCoroutine(zerujobrotymin()); }
+		}
+	}
+
+    public IEnumerator zerujobroty()
+	{
+		// Raises the needle one degree per second until it reads 350.
+		while(wskazowka.transform.eulerAngles.z < 350 && !zasady.koniec)
+		{
+            float y = wskazowka.transform.eulerAngles.z+1;
+            Vector3 temp = wskazowka.transform.eulerAngles;
+            temp.z = y;
+            wskazowka.transform.eulerAngles = temp;
+			yield return new WaitForSeconds(1);
+		}
+	}
+    public IEnumerator zerujobrotymin()
+    {
+        // dozera is static, so every instance shares this offset; Start resets it to 30, and this
+        // lowers it by one each half second down to 10.
+        while (dozera>10)
+        {
+            dozera--;
+            yield return new WaitForSeconds(0.5f);
+        }
+    }
+}
