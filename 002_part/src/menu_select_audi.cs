@@ -47,7 +47,7 @@ public class menu_select_audi : MonoBehaviour
 		if(PlayerPrefs.GetInt("kupaudi")==0){ wybierz.SetActive(false); kupgo.SetActive(true);}
 	}
 	
-	IEnumerator OnMouseDown ()
+	public IEnumerator OnMouseDown ()
 	{
 		// opcje_menu.nieklik is a click lock shared by the menu buttons. Every path releases it
 		// 0.72 s later, so clicks during the animations are ignored.

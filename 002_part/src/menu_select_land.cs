@@ -32,7 +32,7 @@ public class menu_select_land : MonoBehaviour
 	public AudioClip klik;
 	
 	
-	IEnumerator OnMouseDown ()
+	public IEnumerator OnMouseDown ()
 	{
 		// Also blocked while opcje_menu.zakazauta is set.
 		if(!opcje_menu.nieklik && !opcje_menu.zakazauta)
