@@ -185,7 +185,7 @@ public static class Scenes {
             go.GetComponent<flipy>().Q1 = Quaternion.identity;
         }
         var winda = Obj("winda", typeof(winda)).GetComponent<winda>();
-        (winda.wys, winda.speed, winda.czas) = (3, new Vector3(0, 1, 0), 1);
+        (winda.gora, winda.ge, winda.wys, winda.speed, winda.czas) = (Get("winda_gora"), Get("winda_audio").audio, 3, new Vector3(0, 1, 0), 1);
         Mechanism<windawbok>("windawbok", 10, new Vector3(0, 0, -2)).gora.transform.position = new Vector3(0, 0, 16);
         var dol = Mechanism<windawdol>("windawdol", 5, new Vector3(0, 2, 0));
         dol.wysdolna = 1;

@@ -27,4 +27,6 @@ public abstract class Game : IDisposable {
     protected static string Mesh(string name) { return Find(name).GetComponent<TextMesh>().text; }
     protected static bool Active(string name) { var o = Find(name); return o && o.activeInHierarchy; }
     protected static int Int(string key) { return PlayerPrefs.GetInt(key); }
+    protected static bool Played(string name, string clip) { return Find(name).animation.played.Contains(clip); }
+    protected static void Save(params (string key, int value)[] prefs) { foreach (var (k, v) in prefs) PlayerPrefs.SetInt(k, v); }
 }
