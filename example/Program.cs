@@ -11,9 +11,7 @@ using UnityEngine;
 public static class Program {
     public static void Main() {
         CultureInfo.DefaultThreadCurrentCulture = CultureInfo.CurrentCulture = CultureInfo.InvariantCulture;
-        Engine.sceneBuilder = Scenes.Build;
-        Engine.LoadLevel(0);
-        Engine.Step(Scenes.Frame);
+        Scenes.Start(0);
         string line;
         while ((line = Console.ReadLine()) != null) {
             var reply = Run(line.Split(' ', StringSplitOptions.RemoveEmptyEntries));

@@ -19,11 +19,10 @@ public static class Scenes {
         "land", "audi", "nissan", "black", "rekord", "koniec", "k1", "k2", "k3", "pauza", "pauza_koniecbeny", "pauza_wywrotka", "fail",
     };
 
-    /// <summary>Clears the engine and the saved state in the given file, and loads scene n.</summary>
-    public static void Start(int n, string prefs) {
+    /// <summary>Clears the engine, loads scene n and runs its first frame.</summary>
+    public static void Start(int n) {
         Engine.Reset();
         Engine.sceneBuilder = Build;
-        PlayerPrefs.path = prefs;
         Engine.LoadLevel(n);
         Engine.Step(Frame);
     }
@@ -61,8 +60,6 @@ public static class Scenes {
         return go;
     }
 
-    static T Script<T>(string name) where T : Component { return (T)Get(name).GetComponent(typeof(T)); }
-
     static void Set(object c, string field, object value) { c.GetType().GetField(field).SetValue(c, value); }
 
     /// <summary>Fills each empty reference field from the object of the field's name.</summary>
@@ -88,8 +85,8 @@ public static class Scenes {
         Obj("menu_log", typeof(part1::menu));
         Obj("guzik_play", typeof(menu_play), typeof(part1::choosecar));
         Obj("auto_back", typeof(menu_auto_back), typeof(part1::menushot));
-        Obj("auto_wlewo", typeof(wybierzauto_wlewo));
-        Obj("auto_wprawo", typeof(wybierzauto_wprawo));
+        foreach (var (name, side) in new[] { ("auto_wlewo", typeof(wybierzauto_wlewo)), ("auto_wprawo", typeof(wybierzauto_wprawo)) })
+            Set(Obj(name, side).GetComponent(side), "kamera_aut", Get("pozautokamera"));
         foreach (var car in new[] { "land", "audi", "350" }) {
             var button = Obj("guzik_" + car, typeof(part1::shop));
             var select = button.AddComponent(car == "land" ? typeof(menu_select_land) : car == "audi" ? typeof(menu_select_audi) : typeof(menu_select_350));
@@ -113,8 +110,6 @@ public static class Scenes {
         Obj("level_back", typeof(menu_level_back));
         foreach (var side in new[] { typeof(wybierzlvl_wlewo), typeof(wybierzlvl_wprawo) })
             Set(Obj(side.Name, side).GetComponent(side), "kamera_aut", Get("kamera_lvl"));
-        Set(Script<wybierzauto_wlewo>("auto_wlewo"), "kamera_aut", Get("pozautokamera"));
-        Set(Script<wybierzauto_wprawo>("auto_wprawo"), "kamera_aut", Get("pozautokamera"));
         for (int i = 1; i <= 25; i++) {
             var tile = Obj("level" + i, typeof(menu_wybierzlvl)).GetComponent<menu_wybierzlvl>();
             tile.stage = 1;
@@ -184,8 +179,7 @@ public static class Scenes {
             Child(car + "_kamera2", go, typeof(kamera2)).GetComponent<kamera2>().target = go.transform;
             go.GetComponent<flipy>().Q1 = Quaternion.identity;
         }
-        var winda = Obj("winda", typeof(winda)).GetComponent<winda>();
-        (winda.gora, winda.ge, winda.wys, winda.speed, winda.czas) = (Get("winda_gora"), Get("winda_audio").audio, 3, new Vector3(0, 1, 0), 1);
+        Mechanism<winda>("winda", 3, new Vector3(0, 1, 0), "ge");
         Mechanism<windawbok>("windawbok", 10, new Vector3(0, 0, -2)).gora.transform.position = new Vector3(0, 0, 16);
         var dol = Mechanism<windawdol>("windawdol", 5, new Vector3(0, 2, 0));
         dol.wysdolna = 1;
@@ -204,13 +198,13 @@ public static class Scenes {
         Get("ziemia").tag = "ziemia";
     }
 
-    static T Mechanism<T>(string name, float wys, Vector3 speed) where T : MonoBehaviour {
+    static T Mechanism<T>(string name, float wys, Vector3 speed, string audio = "winda") where T : MonoBehaviour {
         var m = Obj(name, typeof(T)).GetComponent<T>();
         Set(m, "gora", Get(name + "_gora"));
         Set(m, "wys", wys);
         Set(m, "speed", speed);
         Set(m, "czas", 1);
-        Set(m, "winda", Get(name + "_audio").audio);
+        Set(m, audio, Get(name + "_audio").audio);
         return m;
     }
 }

@@ -19,7 +19,7 @@ public abstract class Game : IDisposable {
         File.Delete(prefs);
     }
 
-    protected void Load(int scene) { Scenes.Start(scene, prefs); }
+    protected void Load(int scene) { Scenes.Start(scene); }
     protected static void Wait(float seconds) { Scenes.Wait(seconds); }
     protected static void Click(string name) { Assert.True(Engine.Click(name), name); Engine.Step(Scenes.Frame); }
     protected static GameObject Find(string name) { return Engine.Find(name); }
