@@ -6,14 +6,14 @@ using UnityEngine;
 /// <summary>
 /// Starts the game at the garage and reads commands, one a line: show, click NAME, touch X Y [X Y],
 /// release, enter|stay|exit TRIGGER OTHER, wait SECONDS. Each command but show and wait takes one
-/// frame. End of input ends the program.
+/// frame. End of input ends the program, and so does the game's quitting.
 /// </summary>
 public static class Program {
     public static void Main() {
         CultureInfo.DefaultThreadCurrentCulture = CultureInfo.CurrentCulture = CultureInfo.InvariantCulture;
         Scenes.Start(0);
         string line;
-        while ((line = Console.ReadLine()) != null) {
+        while (!Application.quit && (line = Console.ReadLine()) != null) {
             var reply = Run(line.Split(' ', StringSplitOptions.RemoveEmptyEntries));
             if (reply != null) Console.WriteLine(reply);
         }
