@@ -146,6 +146,8 @@ namespace UnityEngine {
 
         public Coroutine StartCoroutine_Auto(IEnumerator routine) { return StartCoroutine(routine); }
 
+        public void StopAllCoroutines() { Engine.coroutines.RemoveAll(c => c.owner == this); }
+
         public void InvokeRepeating(string methodName, float time, float repeatRate) {
             Engine.invokes.Add(new Engine.Invoke { owner = this, method = methodName, next = Time.time + time, rate = repeatRate });
         }

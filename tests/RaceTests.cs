@@ -146,6 +146,7 @@ public class RaceTests : Game {
         Wait(6);
         Assert.False(zasady.faul);
         Assert.True(zasady.bena < 30);
+        Assert.Equal(30, zegary_obroty.dozera);
     }
 
     [Fact]
@@ -185,8 +186,8 @@ public class RaceTests : Game {
         Assert.Equal(30, Find("land_kamera2").transform.position.x, 1);
         CarControl.waha = false;
         Wait(1);
-        Assert.True(Z("obroty") > 230);
-        Assert.True(zegary_obroty.dozera < 30);
+        Assert.InRange(Z("obroty"), 231, 232);
+        Assert.InRange(zegary_obroty.dozera, 27, 28);
         zasady.koniec = true;
         var shown = Text("czas");
         Wait(1);

@@ -24,6 +24,7 @@ public GameObject wskazowka;
 	{
 		if(CarControl.waha == true && !zasady.koniec)
         {
+            if (zeruje) { zeruje = false; StopAllCoroutines(); }
             if (CarControl.EngineRPM > 0)
             {
                 if (CarControl.EngineRPM < 2200)
@@ -69,7 +70,7 @@ public GameObject wskazowka;
 		{
             // Unity reads eulerAngles back in 0..360, so a needle set to -130 reads 230 here.
             glossil = (351 - wskazowka.transform.eulerAngles.z) / 100;
-            if(!zeruje)   { StartCoroutine(zerujobroty()); StartCoroutine(zerujobrotymin()); }
+            if(!zeruje)   { zeruje = true; StartCoroutine(zerujobroty()); StartCoroutine(zerujobrotymin()); }
 		}
 	}
 
