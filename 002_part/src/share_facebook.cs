@@ -1,4 +1,3 @@
-using Boo.Lang.Runtime;
 using System;
 using UnityEngine;
 
@@ -8,7 +7,7 @@ public class share_facebook : MonoBehaviour {
   {
     audio.PlayOneShot(klik);
     // Opens the share dialog with the store page as the shared link.
-    Application.OpenURL(RuntimeServices.op_Addition("https://www.facebook.com/sharer/sharer.php?u=", "https://play.google.com/store/apps/details?id=com.BrisaFen.CarsRoomRacing"));
+    Application.OpenURL("https://www.facebook.com/sharer/sharer.php?u=" + "https://play.google.com/store/apps/details?id=com.BrisaFen.CarsRoomRacing");
   }
 
   public AudioClip klik;

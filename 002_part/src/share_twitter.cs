@@ -1,4 +1,3 @@
-using Boo.Lang.Runtime;
 using System;
 using UnityEngine;
 
@@ -8,7 +7,7 @@ public class share_twitter : MonoBehaviour {
   {
     audio.PlayOneShot(klik);
     // Opens a status post prefilled with the game name and store link.
-    Application.OpenURL(RuntimeServices.op_Addition("http://twitter.com/home?status=", "Cars Room Racing! Check this out: https://play.google.com/store/apps/details?id=com.BrisaFen.CarsRoomRacing"));
+    Application.OpenURL("http://twitter.com/home?status=" + "Cars Room Racing! Check this out: https://play.google.com/store/apps/details?id=com.BrisaFen.CarsRoomRacing");
   }
 
   public AudioClip klik;

@@ -1,5 +1,4 @@
 using System;
-using Boo.Lang.Runtime;
 using System.Collections;
 using UnityEngine;
 
@@ -22,7 +21,7 @@ public class zasady : MonoBehaviour {
     if (a == 3) benamax = 30;
     bena = benamax;
     kasa = PlayerPrefs.GetInt("bank");
-    kasao.guiText.text = RuntimeServices.op_Addition(kasa.ToString(), "$");
+    kasao.guiText.text = kasa.ToString() + "$";
     iletoczy = 0;
     yield return new WaitForSeconds(0.5f);
     StartCoroutine_Auto(odliczajwahe());
