@@ -144,8 +144,6 @@ namespace UnityEngine {
             return c;
         }
 
-        public Coroutine StartCoroutine_Auto(IEnumerator routine) { return StartCoroutine(routine); }
-
         public void StopAllCoroutines() { Engine.coroutines.RemoveAll(c => c.owner == this); }
 
         public void InvokeRepeating(string methodName, float time, float repeatRate) {

@@ -21,7 +21,7 @@ public class wybierzauto_wlewo : MonoBehaviour {
       else
       {
         ile++;
-        StartCoroutine_Auto(petla());
+        StartCoroutine(petla());
       }
     }
   }

@@ -21,7 +21,7 @@ public class wybierzauto_wprawo : MonoBehaviour {
       else
       {
         ile++;
-        StartCoroutine_Auto(petla());
+        StartCoroutine(petla());
       }
     }
   }

@@ -37,7 +37,7 @@ public class wybierzlvl_wprawo : MonoBehaviour {
       else
       {
         ile++;
-        StartCoroutine_Auto(petla());
+        StartCoroutine(petla());
       }
     }
   }

@@ -17,7 +17,7 @@ public class wywrotka : MonoBehaviour {
     if (other.gameObject.tag == "ziemia" && !zasady.faul && !zasady.koniec && !(CarControl.Speed >= 0.1f) && !proba)
     {
       proba = true;
-      StartCoroutine_Auto(czyserio());
+      StartCoroutine(czyserio());
     }
   }
 

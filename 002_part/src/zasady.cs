@@ -24,13 +24,13 @@ public class zasady : MonoBehaviour {
     kasao.guiText.text = kasa.ToString() + "$";
     iletoczy = 0;
     yield return new WaitForSeconds(0.5f);
-    StartCoroutine_Auto(odliczajwahe());
+    StartCoroutine(odliczajwahe());
     yield break;
   }
 
   public virtual void odliczajwahezowu()
   {
-    StartCoroutine_Auto(odliczajwahe());
+    StartCoroutine(odliczajwahe());
  }
 
   /// <summary>
@@ -66,7 +66,7 @@ public class zasady : MonoBehaviour {
     // Empty or run over: throttle is cut, then wait for the car to stop rolling.
     waha.audio.Stop();
     CarControl.waha = false;
-    StartCoroutine_Auto(czytoczy());
+    StartCoroutine(czytoczy());
     yield break;
   }
 
