@@ -13,7 +13,6 @@ public class rateno : MonoBehaviour {
     rate.animation.Play("rate_schowaj");
     yield return new WaitForSeconds(0.5f);
     opcje_menu.nieklik = false;
-    yield break;
   }
 
   public GameObject rate;

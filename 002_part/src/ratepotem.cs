@@ -11,7 +11,6 @@ public class ratepotem : MonoBehaviour {
     rate.animation.Play("rate_schowaj");
     yield return new WaitForSeconds(0.5f);
     opcje_menu.nieklik = false;
-    yield break;
   }
 
   public GameObject rate;

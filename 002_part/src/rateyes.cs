@@ -17,7 +17,6 @@ public class rateyes : MonoBehaviour {
     rate.animation.Play("rate_schowaj");
     yield return new WaitForSeconds(0.5f);
     opcje_menu.nieklik = false;
-    yield break;
   }
 
   public GameObject rate;

@@ -11,7 +11,6 @@ public class resume : MonoBehaviour {
     audio.PlayOneShot(klik);
     yield return new WaitForSeconds(0.1f);
     pauza.SetActive(false);
-    yield break;
   }
 
   public AudioClip klik;

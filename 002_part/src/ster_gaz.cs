@@ -14,21 +14,20 @@ public class ster_gaz : MonoBehaviour {
   /// </summary>
   public void Update()
   {
-    var jc = true;
     // A touch exactly at mid-width or mid-height presses neither pedal.
     if (Input.touchCount == 1)
       if (!(Input.GetTouch(0).position.y >= Screen.height/2))
         if (!(Input.GetTouch(0).position.x <= Screen.width/2)){
           if (!gazuje) gaz();
-          if (hamuje == jc) puscham();
+          if (hamuje) puscham();
         }
     // Braking while CarControl.waha is set also forces motorInput to -1 and releases throttle.
     if (Input.touchCount == 1)
       if (!(Input.GetTouch(0).position.y >= Screen.height/2))
         if (!(Input.GetTouch(0).position.x >= Screen.width/2)){
           if (!hamuje) ham();
-          if (CarControl.waha == jc && CarControl.motorInput != -1) CarControl.motorInput = -1;
-          if (gazuje == jc) puscgaz();
+          if (CarControl.waha && CarControl.motorInput != -1) CarControl.motorInput = -1;
+          if (gazuje) puscgaz();
         }
     // Only touch 0's height is checked; with one touch on each side both pedals press.
     if (Input.touchCount > 1)
@@ -41,19 +40,18 @@ public class ster_gaz : MonoBehaviour {
     // With no touches both release; other layouts keep the current pedal state.
     if (0 == Input.touchCount)
     {
-      if (gazuje == jc) puscgaz();
-      if (hamuje == jc) puscham();
+      if (gazuje) puscgaz();
+      if (hamuje) puscham();
     }
   }
 
   public virtual void gaz()
   {
-    var x = true;
     gazuje = true;
     pedal.enabled = false;
     wcisniety.enabled = true;
     // With CarControl.waha false the pedal shows pressed but gives no throttle.
-    if (CarControl.waha == x) CarControl.motorInput = 1;
+    if (CarControl.waha) CarControl.motorInput = 1;
     else CarControl.motorInput = 0;
   }
 
@@ -67,11 +65,10 @@ public class ster_gaz : MonoBehaviour {
 
   public virtual void ham()
   {
-    var x = true;
     hamuje = true;
     pedal2.enabled = false;
     wcisniety2.enabled = true;
-    if (CarControl.waha == x) CarControl.hamuj = 1;
+    if (CarControl.waha) CarControl.hamuj = 1;
     else CarControl.hamuj = 0;
   }
 

@@ -15,7 +15,6 @@ public class winda : MonoBehaviour {
       dzwigaj = true;
       ge.audio.Play();
     }
-    yield break;
   }
 
   public IEnumerator OnTriggerExit(Collider other)
@@ -26,7 +25,6 @@ public class winda : MonoBehaviour {
       dzwigaj = false;
       ge.audio.Play();
     }
-    yield break;
   }
 
   /// <summary>
@@ -35,9 +33,8 @@ public class winda : MonoBehaviour {
   /// </summary>
   public void FixedUpdate()
   {
-    var z = true;
     // Inside FixedUpdate deltaTime is the fixed step, so speed is per second.
-    if (!(gora.transform.localPosition.y >= wys) && dzwigaj == z)
+    if (!(gora.transform.localPosition.y >= wys) && dzwigaj)
     gora.rigidbody.MovePosition(gora.rigidbody.position +  speed * Time.deltaTime);
     else if (!(gora.transform.localPosition.y <= 0.35f) && !dzwigaj)
     gora.rigidbody.MovePosition(gora.rigidbody.position -  speed * Time.deltaTime);

@@ -15,7 +15,6 @@ public class windawbok : MonoBehaviour {
       dzwigaj = true;
       this.winda.audio.Play();
     }
-    yield break;
   }
 
   public IEnumerator OnTriggerExit(Collider other)
@@ -26,15 +25,13 @@ public class windawbok : MonoBehaviour {
       dzwigaj = false;
       this.winda.audio.Play();
     }
-    yield break;
   }
 
   public void FixedUpdate()
   {
-    var z = true;
     // Moves along +speed while local z is above wys, back along -speed until z reaches 16; sound
     // stops when it rests.
-    if (!(gora.transform.localPosition.z <= wys) && dzwigaj == z)
+    if (!(gora.transform.localPosition.z <= wys) && dzwigaj)
     gora.rigidbody.MovePosition(gora.rigidbody.position +  speed * Time.deltaTime);
     else if (!(gora.transform.localPosition.z >= 16) && !dzwigaj)
     gora.rigidbody.MovePosition(gora.rigidbody.position -  speed * Time.deltaTime);

@@ -15,7 +15,6 @@ public class windawdol : MonoBehaviour {
       dzwigaj = true;
       this.winda.audio.Play();
     }
-    yield break;
   }
 
   public IEnumerator OnTriggerExit(Collider other)
@@ -26,15 +25,13 @@ public class windawdol : MonoBehaviour {
       dzwigaj = false;
       this.winda.audio.Play();
     }
-    yield break;
   }
 
   public void FixedUpdate()
   {
-    var z = true;
     // Inverted lift: rests up at wys without a car, descends to wysdolna while dzwigaj is set.
     if (!(gora.transform.localPosition.y >= wys) && !dzwigaj) gora.rigidbody.MovePosition(gora.rigidbody.position + speed * Time.deltaTime);
-    else if (!(gora.transform.localPosition.y <= wysdolna) && dzwigaj == z) gora.rigidbody.MovePosition(gora.rigidbody.position - speed * Time.deltaTime);
+    else if (!(gora.transform.localPosition.y <= wysdolna) && dzwigaj) gora.rigidbody.MovePosition(gora.rigidbody.position - speed * Time.deltaTime);
     else if (this.winda.audio.isPlaying) this.winda.audio.Stop();
   }
 

@@ -38,7 +38,6 @@ public class wybierzauto_wprawo : MonoBehaviour {
       ile--;
     }
     moment = false;
-    yield break;
   }
 
   public GameObject kamera_aut;

@@ -38,7 +38,6 @@ public class wybierzlvl_wlewo : MonoBehaviour {
       ile--;
     }
     moment = false;
-    yield break;
   }
 
   public GameObject kamera_aut;

@@ -17,7 +17,6 @@ public class wybierzlvl_wprawo : MonoBehaviour {
     y.x = x;
     kamera_aut.transform.position = y;
     if (PlayerPrefs.GetInt("s1max") > 25) gratulacje.SetActive(true);
-    yield break;
   }
 
   public void OnMouseDown()
@@ -54,7 +53,6 @@ public class wybierzlvl_wprawo : MonoBehaviour {
       ile--;
     }
     moment = false;
-    yield break;
   }
 
   public GameObject kamera_aut;

@@ -42,7 +42,6 @@ public class wywrotka : MonoBehaviour {
       }
     }
     else proba = false;
-    yield break;
   }
 
   public bool proba;

@@ -15,7 +15,6 @@ public class zapadkawbok : MonoBehaviour {
       dzwigaj = true;
       this.winda.audio.Play();
     }
-    yield break;
   }
 
   public IEnumerator OnTriggerExit(Collider other)
@@ -26,15 +25,13 @@ public class zapadkawbok : MonoBehaviour {
       dzwigaj = false;
       this.winda.audio.Play();
     }
-    yield break;
   }
 
   public void FixedUpdate()
   {
-    var z = true;
     // Drops gora along -speed until local y reaches wys, returns until y reaches 0; sound stops at
     // rest.
-    if (!(gora.transform.localPosition.y <= wys) && dzwigaj == z)
+    if (!(gora.transform.localPosition.y <= wys) && dzwigaj)
     gora.rigidbody.MovePosition(gora.rigidbody.position -  speed * Time.deltaTime);
     else if (!(gora.transform.localPosition.y >= 0) && !dzwigaj)
     gora.rigidbody.MovePosition(gora.rigidbody.position +  speed * Time.deltaTime);

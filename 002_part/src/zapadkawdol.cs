@@ -26,7 +26,6 @@ public class zapadkawdol : MonoBehaviour {
       lewa.rigidbody.isKinematic = false;
       prawa.rigidbody.isKinematic = false;
     }
-    yield break;
   }
 
   public Transform lewysrodek;

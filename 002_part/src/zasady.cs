@@ -25,7 +25,6 @@ public class zasady : MonoBehaviour {
     iletoczy = 0;
     yield return new WaitForSeconds(0.5f);
     StartCoroutine(odliczajwahe());
-    yield break;
   }
 
   public virtual void odliczajwahezowu()
@@ -38,7 +37,6 @@ public class zasady : MonoBehaviour {
   /// </summary>
   public IEnumerator odliczajwahe()
   {
-    var iw = true;
     while (!(bena <= 0) && !koniec)
     {
       bena -= 0.1f;
@@ -54,10 +52,10 @@ public class zasady : MonoBehaviour {
         rezerwa = true;
         waha.audio.Play();
       }
-      if (rezerwa == iw)
+      if (rezerwa)
       waha.audio.pitch = 5 - bena / benamax * 10;
       // If bena climbs back above 26% the warning stops.
-      if (!(bena / benamax <= 0.26f) && rezerwa == iw)
+      if (!(bena / benamax <= 0.26f) && rezerwa)
       {
         rezerwa = false;
         waha.audio.Stop();
@@ -67,7 +65,6 @@ public class zasady : MonoBehaviour {
     waha.audio.Stop();
     CarControl.waha = false;
     StartCoroutine(czytoczy());
-    yield break;
   }
 
   public GameObject waha;
@@ -122,6 +119,5 @@ public class zasady : MonoBehaviour {
       PlayerPrefs.SetInt("bank", kasa);
       pauza.animation.Play("koniecbeny");
     }
-    yield break;
   }
 }
