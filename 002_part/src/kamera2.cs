@@ -16,7 +16,6 @@ public class kamera2 : MonoBehaviour
 
     public virtual void  Update (){
 		
-		Vector3 point = camera.WorldToViewportPoint(target.position);
 		
 		// This is the offset from the target to the world point at viewport centre, depth 0.5;
 		// SmoothDamp closes it over about dampTime.

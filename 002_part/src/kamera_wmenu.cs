@@ -51,10 +51,9 @@ public float dampTime;
 			pozauto=1;
 		}
 			  
-		  float x = pozautokamera.transform.position.x + ((5*pozauto)-5); 
-		  Vector3 y = pozautokamera.transform.position;
-		  y.x = x;
-		pozautokamera.transform.position = y;
+		Vector3 pos = pozautokamera.transform.position;
+		pos.x += 5*pozauto - 5;
+		pozautokamera.transform.position = pos;
 		
 		// dogarazu 1 skips the intro and shows the menus at once, and target is left as it is.
 		// Otherwise the main menu appears after 6.8 s and the info panel 3 s later.
@@ -87,7 +86,6 @@ public float dampTime;
 		if (target){
 			if (animation.IsPlaying("intro") != true){
 		 
-		Vector3 point = camera.WorldToViewportPoint(target.position);
 		
 		Vector3 delta = target.position - camera.ViewportToWorldPoint(new Vector3(0.5f, 0.5f, 0.5f));
 	

@@ -8,10 +8,9 @@ public class menu_obracajnadysku : MonoBehaviour
 	
 	public virtual void  Update (){
 		// Only the disc's y angle is copied; x and z stay this object's own.
-		float x = dysk.transform.eulerAngles.y;
-		Vector3 y = gameObject.transform.eulerAngles;
-		y.y = x;
-		gameObject.transform.eulerAngles = y;
+		Vector3 angles = gameObject.transform.eulerAngles;
+		angles.y = dysk.transform.eulerAngles.y;
+		gameObject.transform.eulerAngles = angles;
 		
 	}
 	

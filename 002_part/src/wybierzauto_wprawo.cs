@@ -10,10 +10,9 @@ public class wybierzauto_wprawo : MonoBehaviour {
     if (kamera_wmenu.pozauto < 4)
     {
       audio.PlayOneShot(klik);
-      var x = kamera_aut.transform.position.x + 5;
-      var y = kamera_aut.transform.position;
-      y.x = x;
-      kamera_aut.transform.position = y;
+      var pos = kamera_aut.transform.position;
+      pos.x += 5;
+      kamera_aut.transform.position = pos;
       kamera_wmenu.pozauto++;
       // Only the first click starts petla; later ones add half a second each.
       if (ile > 0)

@@ -10,10 +10,9 @@ public class wybierzlvl_wlewo : MonoBehaviour {
     if (kamera_wmenu.pozlvl > 1)
     {
       audio.PlayOneShot(klik);
-      var x = kamera_aut.transform.position.x - 4.4f;
-      var y = kamera_aut.transform.position;
-      y.x = x;
-      kamera_aut.transform.position = y;
+      var pos = kamera_aut.transform.position;
+      pos.x -= 4.4f;
+      kamera_aut.transform.position = pos;
       kamera_wmenu.pozlvl--;
       // Only the first click starts petla; later ones add half a second each.
       if (ile > 0)

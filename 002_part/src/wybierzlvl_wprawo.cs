@@ -12,10 +12,9 @@ public class wybierzlvl_wprawo : MonoBehaviour {
     if (kamera_wmenu.pozlvl == 0) kamera_wmenu.pozlvl = 1;
     yield return new WaitForSeconds(0.1f);
     // Position 1 gives x -218.11, position 7 gives -191.71, matching the 4.4 step per click.
-    var x = -222.51f + (kamera_wmenu.pozlvl) * 4.4f;
-    var y = kamera_aut.transform.position;
-    y.x = x;
-    kamera_aut.transform.position = y;
+    var pos = kamera_aut.transform.position;
+    pos.x = -222.51f + kamera_wmenu.pozlvl * 4.4f;
+    kamera_aut.transform.position = pos;
     if (PlayerPrefs.GetInt("s1max") > 25) gratulacje.SetActive(true);
   }
 
@@ -25,10 +24,9 @@ public class wybierzlvl_wprawo : MonoBehaviour {
     if (kamera_wmenu.pozlvl < 7)
     {
       audio.PlayOneShot(klik);
-      var x = kamera_aut.transform.position.x + 4.4f;
-      var y = kamera_aut.transform.position;
-      y.x = x;
-      kamera_aut.transform.position = y;
+      var pos = kamera_aut.transform.position;
+      pos.x += 4.4f;
+      kamera_aut.transform.position = pos;
       kamera_wmenu.pozlvl++;
       // Only the first click starts petla; later ones add half a second each.
       if (ile > 0)

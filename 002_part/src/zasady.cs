@@ -41,10 +41,9 @@ public class zasady : MonoBehaviour {
     {
       bena -= 0.1f;
       // Full tank puts the needle at -23 degrees, empty at 24, half at 0.5.
-      var x = bena / benamax * -47 + 24;
-      var y = waha.gameObject.transform.eulerAngles;
-      y.z = x;
-      waha.gameObject.transform.eulerAngles = y;
+      var angles = waha.gameObject.transform.eulerAngles;
+      angles.z = bena / benamax * -47 + 24;
+      waha.gameObject.transform.eulerAngles = angles;
       yield return new WaitForSeconds(0.1f);
       // Below 26% the warning starts; its pitch rises as fuel drops, 20% giving 3.
       if (!(bena / benamax >= 0.26f) && !rezerwa)
