@@ -66,8 +66,6 @@ public class opcje : UnityEngine.MonoBehaviour {
     /// Destroyed at the end of every Start, whatever car and stage were picked.
     /// </summary>
     public UnityEngine.GameObject obiekty;
-    public opcje() {
-    }
     /// <summary>
     /// Runs once, when the component first becomes active. The order is music, then car and tuning,
     /// then stage, then obiekty. An exception in the car block stops the rest, so every stage
@@ -79,34 +77,35 @@ public class opcje : UnityEngine.MonoBehaviour {
         // Values 1, 2 and 3 select a car. Any other value, including 0 from a missing key,
         // activates and destroys no car, leaves kamera.woz unchanged and sets no CarControl field.
         // Those fields are static, so whatever they already hold stays in place.
-        int x = UnityEngine.PlayerPrefs.GetInt("fura");
-        int y, z;
+        int jakafura = UnityEngine.PlayerPrefs.GetInt("fura");
+        int lvl;
         // JointSpring is a struct, so each of these locals holds a copy of a wheel's spring, not a
         // reference to it.
-        UnityEngine.JointSpring @as;
-        int by;
-        UnityEngine.JointSpring @do;
-        int @if;
-        UnityEngine.JointSpring @in;
-        int @is;
-        UnityEngine.JointSpring it;
-        int iu;
-        UnityEngine.JointSpring iv;
-        int iw;
-        UnityEngine.JointSpring ix;
-        int iy;
-        UnityEngine.JointSpring iz;
-        int ja;
-        UnityEngine.JointSpring jb;
-        int jc;
-        UnityEngine.JointSpring jd;
-        int je;
-        UnityEngine.JointSpring jf;
-        int jg;
-        UnityEngine.JointSpring jh;
-        int ji;
-        UnityEngine.JointSpring jj;
-        if (x == 1) {
+        int land_rl_stiffness;
+        UnityEngine.JointSpring land_rl_spring;
+        int land_rr_stiffness;
+        UnityEngine.JointSpring land_rr_spring;
+        int land_fr_stiffness;
+        UnityEngine.JointSpring land_fr_spring;
+        int land_fl_stiffness;
+        UnityEngine.JointSpring land_fl_spring;
+        int audi_rl_stiffness;
+        UnityEngine.JointSpring audi_rl_spring;
+        int audi_rr_stiffness;
+        UnityEngine.JointSpring audi_rr_spring;
+        int audi_fr_stiffness;
+        UnityEngine.JointSpring audi_fr_spring;
+        int audi_fl_stiffness;
+        UnityEngine.JointSpring audi_fl_spring;
+        int nissan_rl_stiffness;
+        UnityEngine.JointSpring nissan_rl_spring;
+        int nissan_rr_stiffness;
+        UnityEngine.JointSpring nissan_rr_spring;
+        int nissan_fr_stiffness;
+        UnityEngine.JointSpring nissan_fr_spring;
+        int nissan_fl_stiffness;
+        UnityEngine.JointSpring nissan_fl_spring;
+        if (jakafura == 1) {
             // If the car starts inactive, this runs Awake and OnEnable of its components at once,
             // before the CarControl values below are set. Their Start comes later, before their
             // first Update.
@@ -119,42 +118,34 @@ public class opcje : UnityEngine.MonoBehaviour {
             kamera.woz = land;
             // Torque rises 13 per engine level: level 0 or a missing key gives 300, level 5 gives
             // 365.
-            CarControl.EngineTorque = (300) + (UnityEngine.PlayerPrefs.GetInt("1silnik") * 13);
+            CarControl.EngineTorque = 300 + UnityEngine.PlayerPrefs.GetInt("1silnik") * 13;
             // Stiffness falls 237 per suspension level from 10000 at level 1. Level 5 gives 10000
             // - 4 * 237 = 9052, and a missing key (0) gives 10237. The result stays positive
             // through level 43 and is -191 at level 44.
-            z = (10000) - ((UnityEngine.PlayerPrefs.GetInt("1zawieszenie") - 1) * 237);
+            land_rl_stiffness = 10000 - (UnityEngine.PlayerPrefs.GetInt("1zawieszenie") - 1) * 237;
             // suspensionSpring returns a copy, so changing it does nothing until the copy is
             // assigned back to the collider. Without that write-back the collider keeps its old
             // spring.
-            @as = ((UnityEngine.WheelCollider)land_kolo_rl.GetComponent(typeof(UnityEngine.WheelCollider))).suspensionSpring;
-            float jk;
+            land_rl_spring = ((UnityEngine.WheelCollider)land_kolo_rl.GetComponent(typeof(UnityEngine.WheelCollider))).suspensionSpring;
             // Only spring changes here; damper and targetPosition keep the values just read from
             // the collider.
-            @as.spring = jk = z;
-            UnityEngine.JointSpring jl;
-            ((UnityEngine.WheelCollider)land_kolo_rl.GetComponent(typeof(UnityEngine.WheelCollider))).suspensionSpring = jl = @as;
-            by = (10000) - ((UnityEngine.PlayerPrefs.GetInt("1zawieszenie") - 1) * 237);
+            land_rl_spring.spring = land_rl_stiffness;
+            ((UnityEngine.WheelCollider)land_kolo_rl.GetComponent(typeof(UnityEngine.WheelCollider))).suspensionSpring = land_rl_spring;
+            land_rr_stiffness = 10000 - (UnityEngine.PlayerPrefs.GetInt("1zawieszenie") - 1) * 237;
             // The rear-right wheel gets the same stiffness, recomputed from the same formula. All
             // four wheels of a car share one value, so a formula change has to be made in all four
             // places.
-            @do = ((UnityEngine.WheelCollider)land_kolo_rr.GetComponent(typeof(UnityEngine.WheelCollider))).suspensionSpring;
-            float jm;
-            @do.spring = jm = by;
-            UnityEngine.JointSpring jn;
-            ((UnityEngine.WheelCollider)land_kolo_rr.GetComponent(typeof(UnityEngine.WheelCollider))).suspensionSpring = jn = @do;
-            @if = (10000) - ((UnityEngine.PlayerPrefs.GetInt("1zawieszenie") - 1) * 237);
-            @in = ((UnityEngine.WheelCollider)land_kolo_fr.GetComponent(typeof(UnityEngine.WheelCollider))).suspensionSpring;
-            float jo;
-            @in.spring = jo = @if;
-            UnityEngine.JointSpring jp;
-            ((UnityEngine.WheelCollider)land_kolo_fr.GetComponent(typeof(UnityEngine.WheelCollider))).suspensionSpring = jp = @in;
-            @is = (10000) - ((UnityEngine.PlayerPrefs.GetInt("1zawieszenie") - 1) * 237);
-            it = ((UnityEngine.WheelCollider)land_kolo_fl.GetComponent(typeof(UnityEngine.WheelCollider))).suspensionSpring;
-            float jq;
-            it.spring = jq = @is;
-            UnityEngine.JointSpring jr;
-            ((UnityEngine.WheelCollider)land_kolo_fl.GetComponent(typeof(UnityEngine.WheelCollider))).suspensionSpring = jr = it;
+            land_rr_spring = ((UnityEngine.WheelCollider)land_kolo_rr.GetComponent(typeof(UnityEngine.WheelCollider))).suspensionSpring;
+            land_rr_spring.spring = land_rr_stiffness;
+            ((UnityEngine.WheelCollider)land_kolo_rr.GetComponent(typeof(UnityEngine.WheelCollider))).suspensionSpring = land_rr_spring;
+            land_fr_stiffness = 10000 - (UnityEngine.PlayerPrefs.GetInt("1zawieszenie") - 1) * 237;
+            land_fr_spring = ((UnityEngine.WheelCollider)land_kolo_fr.GetComponent(typeof(UnityEngine.WheelCollider))).suspensionSpring;
+            land_fr_spring.spring = land_fr_stiffness;
+            ((UnityEngine.WheelCollider)land_kolo_fr.GetComponent(typeof(UnityEngine.WheelCollider))).suspensionSpring = land_fr_spring;
+            land_fl_stiffness = 10000 - (UnityEngine.PlayerPrefs.GetInt("1zawieszenie") - 1) * 237;
+            land_fl_spring = ((UnityEngine.WheelCollider)land_kolo_fl.GetComponent(typeof(UnityEngine.WheelCollider))).suspensionSpring;
+            land_fl_spring.spring = land_fl_stiffness;
+            ((UnityEngine.WheelCollider)land_kolo_fl.GetComponent(typeof(UnityEngine.WheelCollider))).suspensionSpring = land_fl_spring;
             // Integer division truncates before assignment: stored values 0 to 14 give 0, 15 to 29
             // give 1, and 30 gives 2.
             CarControl.awd = UnityEngine.PlayerPrefs.GetInt("1awd") / 15;
@@ -162,97 +153,81 @@ public class opcje : UnityEngine.MonoBehaviour {
             CarControl.hample = 135;
             CarControl.zwrot = 8200;
             CarControl.maxSpeed = 120;
-        } else if (x == 2) {
+        } else if (jakafura == 2) {
             audi.SetActive(true);
             UnityEngine.Object.Destroy(land);
             UnityEngine.Object.Destroy(nissan);
             kamera.woz = audi;
             // Torque rises 10 per engine level: level 5 gives 350.
-            CarControl.EngineTorque = (300) + (UnityEngine.PlayerPrefs.GetInt("2silnik") * 10);
+            CarControl.EngineTorque = 300 + UnityEngine.PlayerPrefs.GetInt("2silnik") * 10;
             // Stiffness falls 300 per level from 10000 at level 1. Level 4 gives 10000 - 3 * 300 =
             // 9100, and a missing key gives 10300. The result stays positive through level 34 and
             // is -200 at level 35.
-            iu = (10000) - ((UnityEngine.PlayerPrefs.GetInt("2zawieszenie") - 1) * 300);
+            audi_rl_stiffness = 10000 - (UnityEngine.PlayerPrefs.GetInt("2zawieszenie") - 1) * 300;
             // Each wheel is read, changed and written back as for the first car, since
             // suspensionSpring returns a copy.
-            iv = ((UnityEngine.WheelCollider)audi_kolo_rl.GetComponent(typeof(UnityEngine.WheelCollider))).suspensionSpring;
-            float js;
-            iv.spring = js = iu;
-            UnityEngine.JointSpring jt;
-            ((UnityEngine.WheelCollider)audi_kolo_rl.GetComponent(typeof(UnityEngine.WheelCollider))).suspensionSpring = jt = iv;
-            iw = (10000) - ((UnityEngine.PlayerPrefs.GetInt("2zawieszenie") - 1) * 300);
-            ix = ((UnityEngine.WheelCollider)audi_kolo_rr.GetComponent(typeof(UnityEngine.WheelCollider))).suspensionSpring;
-            float ju;
-            ix.spring = ju = iw;
-            UnityEngine.JointSpring jv;
-            ((UnityEngine.WheelCollider)audi_kolo_rr.GetComponent(typeof(UnityEngine.WheelCollider))).suspensionSpring = jv = ix;
-            iy = (10000) - ((UnityEngine.PlayerPrefs.GetInt("2zawieszenie") - 1) * 300);
-            iz = ((UnityEngine.WheelCollider)audi_kolo_fr.GetComponent(typeof(UnityEngine.WheelCollider))).suspensionSpring;
-            float jw;
-            iz.spring = jw = iy;
-            UnityEngine.JointSpring jx;
-            ((UnityEngine.WheelCollider)audi_kolo_fr.GetComponent(typeof(UnityEngine.WheelCollider))).suspensionSpring = jx = iz;
-            ja = (10000) - ((UnityEngine.PlayerPrefs.GetInt("2zawieszenie") - 1) * 300);
-            jb = ((UnityEngine.WheelCollider)audi_kolo_fl.GetComponent(typeof(UnityEngine.WheelCollider))).suspensionSpring;
-            float jy;
-            jb.spring = jy = ja;
-            UnityEngine.JointSpring jz;
-            ((UnityEngine.WheelCollider)audi_kolo_fl.GetComponent(typeof(UnityEngine.WheelCollider))).suspensionSpring = jz = jb;
+            audi_rl_spring = ((UnityEngine.WheelCollider)audi_kolo_rl.GetComponent(typeof(UnityEngine.WheelCollider))).suspensionSpring;
+            audi_rl_spring.spring = audi_rl_stiffness;
+            ((UnityEngine.WheelCollider)audi_kolo_rl.GetComponent(typeof(UnityEngine.WheelCollider))).suspensionSpring = audi_rl_spring;
+            audi_rr_stiffness = 10000 - (UnityEngine.PlayerPrefs.GetInt("2zawieszenie") - 1) * 300;
+            audi_rr_spring = ((UnityEngine.WheelCollider)audi_kolo_rr.GetComponent(typeof(UnityEngine.WheelCollider))).suspensionSpring;
+            audi_rr_spring.spring = audi_rr_stiffness;
+            ((UnityEngine.WheelCollider)audi_kolo_rr.GetComponent(typeof(UnityEngine.WheelCollider))).suspensionSpring = audi_rr_spring;
+            audi_fr_stiffness = 10000 - (UnityEngine.PlayerPrefs.GetInt("2zawieszenie") - 1) * 300;
+            audi_fr_spring = ((UnityEngine.WheelCollider)audi_kolo_fr.GetComponent(typeof(UnityEngine.WheelCollider))).suspensionSpring;
+            audi_fr_spring.spring = audi_fr_stiffness;
+            ((UnityEngine.WheelCollider)audi_kolo_fr.GetComponent(typeof(UnityEngine.WheelCollider))).suspensionSpring = audi_fr_spring;
+            audi_fl_stiffness = 10000 - (UnityEngine.PlayerPrefs.GetInt("2zawieszenie") - 1) * 300;
+            audi_fl_spring = ((UnityEngine.WheelCollider)audi_kolo_fl.GetComponent(typeof(UnityEngine.WheelCollider))).suspensionSpring;
+            audi_fl_spring.spring = audi_fl_stiffness;
+            ((UnityEngine.WheelCollider)audi_kolo_fl.GetComponent(typeof(UnityEngine.WheelCollider))).suspensionSpring = audi_fl_spring;
             // Same truncating division as the first car, so values 0 to 14 give 0.
             CarControl.awd = UnityEngine.PlayerPrefs.GetInt("2awd") / 15;
             // Brakes rise 17 per level: level 0 gives 120, level 3 gives 171.
-            CarControl.hample = (120) + (UnityEngine.PlayerPrefs.GetInt("2hample") * 17);
+            CarControl.hample = 120 + UnityEngine.PlayerPrefs.GetInt("2hample") * 17;
             // Steering and top speed are fixed for this car.
             CarControl.zwrot = 8500;
             CarControl.maxSpeed = 160;
-        } else if (x == 3) {
+        } else if (jakafura == 3) {
             nissan.SetActive(true);
             UnityEngine.Object.Destroy(land);
             UnityEngine.Object.Destroy(audi);
             kamera.woz = nissan;
             // Torque rises 11 per engine level: level 5 gives 355.
-            CarControl.EngineTorque = (300) + (UnityEngine.PlayerPrefs.GetInt("3silnik") * 11);
+            CarControl.EngineTorque = 300 + UnityEngine.PlayerPrefs.GetInt("3silnik") * 11;
             // This car starts stiffer and softens faster: 20000 at level 1, minus 967 per level.
             // Level 10 gives 20000 - 9 * 967 = 11297, and a missing key gives 20967. The result
             // stays positive through level 21 and is -307 at level 22.
-            jc = (20000) - ((UnityEngine.PlayerPrefs.GetInt("3zawieszenie") - 1) * 967);
-            jd = ((UnityEngine.WheelCollider)nissan_kolo_rl.GetComponent(typeof(UnityEngine.WheelCollider))).suspensionSpring;
-            float ka;
-            jd.spring = ka = jc;
-            UnityEngine.JointSpring kb;
-            ((UnityEngine.WheelCollider)nissan_kolo_rl.GetComponent(typeof(UnityEngine.WheelCollider))).suspensionSpring = kb = jd;
-            je = (20000) - ((UnityEngine.PlayerPrefs.GetInt("3zawieszenie") - 1) * 967);
-            jf = ((UnityEngine.WheelCollider)nissan_kolo_rr.GetComponent(typeof(UnityEngine.WheelCollider))).suspensionSpring;
-            float kc;
-            jf.spring = kc = je;
-            UnityEngine.JointSpring kd;
-            ((UnityEngine.WheelCollider)nissan_kolo_rr.GetComponent(typeof(UnityEngine.WheelCollider))).suspensionSpring = kd = jf;
-            jg = (20000) - ((UnityEngine.PlayerPrefs.GetInt("3zawieszenie") - 1) * 967);
-            jh = ((UnityEngine.WheelCollider)nissan_kolo_fr.GetComponent(typeof(UnityEngine.WheelCollider))).suspensionSpring;
-            float ke;
-            jh.spring = ke = jg;
-            UnityEngine.JointSpring kf;
-            ((UnityEngine.WheelCollider)nissan_kolo_fr.GetComponent(typeof(UnityEngine.WheelCollider))).suspensionSpring = kf = jh;
-            ji = (20000) - ((UnityEngine.PlayerPrefs.GetInt("3zawieszenie") - 1) * 967);
-            jj = ((UnityEngine.WheelCollider)nissan_kolo_fl.GetComponent(typeof(UnityEngine.WheelCollider))).suspensionSpring;
-            float kg;
-            jj.spring = kg = ji;
-            UnityEngine.JointSpring kh;
-            ((UnityEngine.WheelCollider)nissan_kolo_fl.GetComponent(typeof(UnityEngine.WheelCollider))).suspensionSpring = kh = jj;
+            nissan_rl_stiffness = 20000 - (UnityEngine.PlayerPrefs.GetInt("3zawieszenie") - 1) * 967;
+            nissan_rl_spring = ((UnityEngine.WheelCollider)nissan_kolo_rl.GetComponent(typeof(UnityEngine.WheelCollider))).suspensionSpring;
+            nissan_rl_spring.spring = nissan_rl_stiffness;
+            ((UnityEngine.WheelCollider)nissan_kolo_rl.GetComponent(typeof(UnityEngine.WheelCollider))).suspensionSpring = nissan_rl_spring;
+            nissan_rr_stiffness = 20000 - (UnityEngine.PlayerPrefs.GetInt("3zawieszenie") - 1) * 967;
+            nissan_rr_spring = ((UnityEngine.WheelCollider)nissan_kolo_rr.GetComponent(typeof(UnityEngine.WheelCollider))).suspensionSpring;
+            nissan_rr_spring.spring = nissan_rr_stiffness;
+            ((UnityEngine.WheelCollider)nissan_kolo_rr.GetComponent(typeof(UnityEngine.WheelCollider))).suspensionSpring = nissan_rr_spring;
+            nissan_fr_stiffness = 20000 - (UnityEngine.PlayerPrefs.GetInt("3zawieszenie") - 1) * 967;
+            nissan_fr_spring = ((UnityEngine.WheelCollider)nissan_kolo_fr.GetComponent(typeof(UnityEngine.WheelCollider))).suspensionSpring;
+            nissan_fr_spring.spring = nissan_fr_stiffness;
+            ((UnityEngine.WheelCollider)nissan_kolo_fr.GetComponent(typeof(UnityEngine.WheelCollider))).suspensionSpring = nissan_fr_spring;
+            nissan_fl_stiffness = 20000 - (UnityEngine.PlayerPrefs.GetInt("3zawieszenie") - 1) * 967;
+            nissan_fl_spring = ((UnityEngine.WheelCollider)nissan_kolo_fl.GetComponent(typeof(UnityEngine.WheelCollider))).suspensionSpring;
+            nissan_fl_spring.spring = nissan_fl_stiffness;
+            ((UnityEngine.WheelCollider)nissan_kolo_fl.GetComponent(typeof(UnityEngine.WheelCollider))).suspensionSpring = nissan_fl_spring;
             // awd is always 0 for this car; no "3awd" key is read.
             CarControl.awd = 0;
             // Brakes rise 14 per level: level 3 gives 162.
-            CarControl.hample = (120) + (UnityEngine.PlayerPrefs.GetInt("3hample") * 14);
+            CarControl.hample = 120 + UnityEngine.PlayerPrefs.GetInt("3hample") * 14;
             CarControl.zwrot = 6500;
             // Top speed rises 4 per level from 160: level 5 gives 180.
-            CarControl.maxSpeed = (160) + (UnityEngine.PlayerPrefs.GetInt("3topspeed") * 4);
+            CarControl.maxSpeed = 160 + UnityEngine.PlayerPrefs.GetInt("3topspeed") * 4;
         }
         // Stage selection runs after the car block and does not depend on which car was chosen.
-        y = UnityEngine.PlayerPrefs.GetInt("lvl");
+        lvl = UnityEngine.PlayerPrefs.GetInt("lvl");
         // Each branch activates one stage and destroys the other 24. A value outside 1 to 25,
         // including 0 from a missing key, matches no branch, so no stage is activated or destroyed
         // and each keeps its active state from the scene.
-        if (y == 1) {
+        if (lvl == 1) {
             s1p01.SetActive(true);
             UnityEngine.Object.Destroy(s1p02);
             UnityEngine.Object.Destroy(s1p03);
@@ -278,7 +253,7 @@ public class opcje : UnityEngine.MonoBehaviour {
             UnityEngine.Object.Destroy(s1p23);
             UnityEngine.Object.Destroy(s1p24);
             UnityEngine.Object.Destroy(s1p25);
-        } else if (y == 2) {
+        } else if (lvl == 2) {
             s1p02.SetActive(true);
             UnityEngine.Object.Destroy(s1p01);
             UnityEngine.Object.Destroy(s1p03);
@@ -304,7 +279,7 @@ public class opcje : UnityEngine.MonoBehaviour {
             UnityEngine.Object.Destroy(s1p23);
             UnityEngine.Object.Destroy(s1p24);
             UnityEngine.Object.Destroy(s1p25);
-        } else if (y == 3) {
+        } else if (lvl == 3) {
             s1p03.SetActive(true);
             UnityEngine.Object.Destroy(s1p01);
             UnityEngine.Object.Destroy(s1p02);
@@ -330,7 +305,7 @@ public class opcje : UnityEngine.MonoBehaviour {
             UnityEngine.Object.Destroy(s1p23);
             UnityEngine.Object.Destroy(s1p24);
             UnityEngine.Object.Destroy(s1p25);
-        } else if (y == 4) {
+        } else if (lvl == 4) {
             s1p04.SetActive(true);
             UnityEngine.Object.Destroy(s1p01);
             UnityEngine.Object.Destroy(s1p02);
@@ -356,7 +331,7 @@ public class opcje : UnityEngine.MonoBehaviour {
             UnityEngine.Object.Destroy(s1p23);
             UnityEngine.Object.Destroy(s1p24);
             UnityEngine.Object.Destroy(s1p25);
-        } else if (y == 5) {
+        } else if (lvl == 5) {
             s1p05.SetActive(true);
             UnityEngine.Object.Destroy(s1p01);
             UnityEngine.Object.Destroy(s1p02);
@@ -382,7 +357,7 @@ public class opcje : UnityEngine.MonoBehaviour {
             UnityEngine.Object.Destroy(s1p23);
             UnityEngine.Object.Destroy(s1p24);
             UnityEngine.Object.Destroy(s1p25);
-        } else if (y == 6) {
+        } else if (lvl == 6) {
             s1p06.SetActive(true);
             UnityEngine.Object.Destroy(s1p01);
             UnityEngine.Object.Destroy(s1p02);
@@ -408,7 +383,7 @@ public class opcje : UnityEngine.MonoBehaviour {
             UnityEngine.Object.Destroy(s1p23);
             UnityEngine.Object.Destroy(s1p24);
             UnityEngine.Object.Destroy(s1p25);
-        } else if (y == 7) {
+        } else if (lvl == 7) {
             s1p07.SetActive(true);
             UnityEngine.Object.Destroy(s1p01);
             UnityEngine.Object.Destroy(s1p02);
@@ -434,7 +409,7 @@ public class opcje : UnityEngine.MonoBehaviour {
             UnityEngine.Object.Destroy(s1p23);
             UnityEngine.Object.Destroy(s1p24);
             UnityEngine.Object.Destroy(s1p25);
-        } else if (y == 8) {
+        } else if (lvl == 8) {
             s1p08.SetActive(true);
             UnityEngine.Object.Destroy(s1p01);
             UnityEngine.Object.Destroy(s1p02);
@@ -460,7 +435,7 @@ public class opcje : UnityEngine.MonoBehaviour {
             UnityEngine.Object.Destroy(s1p23);
             UnityEngine.Object.Destroy(s1p24);
             UnityEngine.Object.Destroy(s1p25);
-        } else if (y == 9) {
+        } else if (lvl == 9) {
             s1p09.SetActive(true);
             UnityEngine.Object.Destroy(s1p01);
             UnityEngine.Object.Destroy(s1p02);
@@ -486,7 +461,7 @@ public class opcje : UnityEngine.MonoBehaviour {
             UnityEngine.Object.Destroy(s1p23);
             UnityEngine.Object.Destroy(s1p24);
             UnityEngine.Object.Destroy(s1p25);
-        } else if (y == 10) {
+        } else if (lvl == 10) {
             s1p10.SetActive(true);
             UnityEngine.Object.Destroy(s1p01);
             UnityEngine.Object.Destroy(s1p02);
@@ -512,7 +487,7 @@ public class opcje : UnityEngine.MonoBehaviour {
             UnityEngine.Object.Destroy(s1p23);
             UnityEngine.Object.Destroy(s1p24);
             UnityEngine.Object.Destroy(s1p25);
-        } else if (y == 11) {
+        } else if (lvl == 11) {
             s1p11.SetActive(true);
             UnityEngine.Object.Destroy(s1p01);
             UnityEngine.Object.Destroy(s1p02);
@@ -538,7 +513,7 @@ public class opcje : UnityEngine.MonoBehaviour {
             UnityEngine.Object.Destroy(s1p23);
             UnityEngine.Object.Destroy(s1p24);
             UnityEngine.Object.Destroy(s1p25);
-        } else if (y == 12) {
+        } else if (lvl == 12) {
             s1p12.SetActive(true);
             UnityEngine.Object.Destroy(s1p01);
             UnityEngine.Object.Destroy(s1p02);
@@ -564,7 +539,7 @@ public class opcje : UnityEngine.MonoBehaviour {
             UnityEngine.Object.Destroy(s1p23);
             UnityEngine.Object.Destroy(s1p24);
             UnityEngine.Object.Destroy(s1p25);
-        } else if (y == 13) {
+        } else if (lvl == 13) {
             s1p13.SetActive(true);
             UnityEngine.Object.Destroy(s1p01);
             UnityEngine.Object.Destroy(s1p02);
@@ -590,7 +565,7 @@ public class opcje : UnityEngine.MonoBehaviour {
             UnityEngine.Object.Destroy(s1p23);
             UnityEngine.Object.Destroy(s1p24);
             UnityEngine.Object.Destroy(s1p25);
-        } else if (y == 14) {
+        } else if (lvl == 14) {
             s1p14.SetActive(true);
             UnityEngine.Object.Destroy(s1p01);
             UnityEngine.Object.Destroy(s1p02);
@@ -616,7 +591,7 @@ public class opcje : UnityEngine.MonoBehaviour {
             UnityEngine.Object.Destroy(s1p23);
             UnityEngine.Object.Destroy(s1p24);
             UnityEngine.Object.Destroy(s1p25);
-        } else if (y == 15) {
+        } else if (lvl == 15) {
             s1p15.SetActive(true);
             UnityEngine.Object.Destroy(s1p01);
             UnityEngine.Object.Destroy(s1p02);
@@ -642,7 +617,7 @@ public class opcje : UnityEngine.MonoBehaviour {
             UnityEngine.Object.Destroy(s1p23);
             UnityEngine.Object.Destroy(s1p24);
             UnityEngine.Object.Destroy(s1p25);
-        } else if (y == 16) {
+        } else if (lvl == 16) {
             s1p16.SetActive(true);
             UnityEngine.Object.Destroy(s1p01);
             UnityEngine.Object.Destroy(s1p02);
@@ -668,7 +643,7 @@ public class opcje : UnityEngine.MonoBehaviour {
             UnityEngine.Object.Destroy(s1p23);
             UnityEngine.Object.Destroy(s1p24);
             UnityEngine.Object.Destroy(s1p25);
-        } else if (y == 17) {
+        } else if (lvl == 17) {
             s1p17.SetActive(true);
             UnityEngine.Object.Destroy(s1p01);
             UnityEngine.Object.Destroy(s1p02);
@@ -694,7 +669,7 @@ public class opcje : UnityEngine.MonoBehaviour {
             UnityEngine.Object.Destroy(s1p23);
             UnityEngine.Object.Destroy(s1p24);
             UnityEngine.Object.Destroy(s1p25);
-        } else if (y == 18) {
+        } else if (lvl == 18) {
             s1p18.SetActive(true);
             UnityEngine.Object.Destroy(s1p01);
             UnityEngine.Object.Destroy(s1p02);
@@ -720,7 +695,7 @@ public class opcje : UnityEngine.MonoBehaviour {
             UnityEngine.Object.Destroy(s1p23);
             UnityEngine.Object.Destroy(s1p24);
             UnityEngine.Object.Destroy(s1p25);
-        } else if (y == 19) {
+        } else if (lvl == 19) {
             s1p19.SetActive(true);
             UnityEngine.Object.Destroy(s1p01);
             UnityEngine.Object.Destroy(s1p02);
@@ -746,7 +721,7 @@ public class opcje : UnityEngine.MonoBehaviour {
             UnityEngine.Object.Destroy(s1p23);
             UnityEngine.Object.Destroy(s1p24);
             UnityEngine.Object.Destroy(s1p25);
-        } else if (y == 20) {
+        } else if (lvl == 20) {
             s1p20.SetActive(true);
             UnityEngine.Object.Destroy(s1p01);
             UnityEngine.Object.Destroy(s1p02);
@@ -772,7 +747,7 @@ public class opcje : UnityEngine.MonoBehaviour {
             UnityEngine.Object.Destroy(s1p23);
             UnityEngine.Object.Destroy(s1p24);
             UnityEngine.Object.Destroy(s1p25);
-        } else if (y == 21) {
+        } else if (lvl == 21) {
             s1p21.SetActive(true);
             UnityEngine.Object.Destroy(s1p01);
             UnityEngine.Object.Destroy(s1p02);
@@ -798,7 +773,7 @@ public class opcje : UnityEngine.MonoBehaviour {
             UnityEngine.Object.Destroy(s1p23);
             UnityEngine.Object.Destroy(s1p24);
             UnityEngine.Object.Destroy(s1p25);
-        } else if (y == 22) {
+        } else if (lvl == 22) {
             s1p22.SetActive(true);
             UnityEngine.Object.Destroy(s1p01);
             UnityEngine.Object.Destroy(s1p02);
@@ -824,7 +799,7 @@ public class opcje : UnityEngine.MonoBehaviour {
             UnityEngine.Object.Destroy(s1p23);
             UnityEngine.Object.Destroy(s1p24);
             UnityEngine.Object.Destroy(s1p25);
-        } else if (y == 23) {
+        } else if (lvl == 23) {
             s1p23.SetActive(true);
             UnityEngine.Object.Destroy(s1p01);
             UnityEngine.Object.Destroy(s1p02);
@@ -850,7 +825,7 @@ public class opcje : UnityEngine.MonoBehaviour {
             UnityEngine.Object.Destroy(s1p22);
             UnityEngine.Object.Destroy(s1p24);
             UnityEngine.Object.Destroy(s1p25);
-        } else if (y == 24) {
+        } else if (lvl == 24) {
             s1p24.SetActive(true);
             UnityEngine.Object.Destroy(s1p01);
             UnityEngine.Object.Destroy(s1p02);
@@ -876,7 +851,7 @@ public class opcje : UnityEngine.MonoBehaviour {
             UnityEngine.Object.Destroy(s1p22);
             UnityEngine.Object.Destroy(s1p23);
             UnityEngine.Object.Destroy(s1p25);
-        } else if (y == 25) {
+        } else if (lvl == 25) {
             // 25 is the highest value handled; any larger "lvl" leaves every stage object in
             // place.
             s1p25.SetActive(true);
