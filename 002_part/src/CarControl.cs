@@ -247,6 +247,4 @@ public class CarControl : MonoBehaviour
 		}
 		
 	}
-
-    public virtual void Main() { }
 }

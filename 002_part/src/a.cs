@@ -13,7 +13,4 @@ public class a : MonoBehaviour
 		PlayerPrefs.SetInt("bank",(PlayerPrefs.GetInt("bank")+10000));
 		kasa.guiText.text = PlayerPrefs.GetInt("bank")+"$";
 	}
-
-
-    public virtual void Main() { }
 }

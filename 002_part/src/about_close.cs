@@ -16,7 +16,4 @@ public class about_close : MonoBehaviour
 		yield return new WaitForSeconds (0.1f);
 		about.SetActive(false);
 	}
-
-
-    public virtual void Main() { }
 }

@@ -15,7 +15,4 @@ public class about_open : MonoBehaviour
 		audio.PlayOneShot(klik);
 		
 	}
-
-
-    public virtual void Main() { }
 }

@@ -61,7 +61,4 @@ public class flipy : MonoBehaviour {
 		}
 		
 	}
-
-
-    public virtual void Main() { }
 }

@@ -64,5 +64,4 @@ public class kamera : MonoBehaviour
 		
 		
 	}
-    public virtual void Main() { }
 }

@@ -28,7 +28,4 @@ public class kamera2 : MonoBehaviour
 		
 		
 	}
-
-
-    public virtual void Main() { }
 }

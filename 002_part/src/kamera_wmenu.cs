@@ -98,7 +98,4 @@ public float dampTime;
 		
 		
 	}
-
-
-    public virtual void Main() { }
 }

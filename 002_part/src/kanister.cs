@@ -86,9 +86,6 @@ public class kanister : MonoBehaviour
 	}
 
 
-    public virtual void Main() { }
-
-
     public virtual void FixedUpdate()
     {
         if (obracaj == true)

@@ -15,7 +15,4 @@ public class kula : MonoBehaviour
 		
 		}
 	}
-
-
-    public virtual void Main() { }
 }

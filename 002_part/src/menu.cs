@@ -20,7 +20,4 @@ public class menu : MonoBehaviour
 		
 		Application.LoadLevel(0);
 	}
-
-
-    public virtual void Main() { }
 }

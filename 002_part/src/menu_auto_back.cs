@@ -32,7 +32,4 @@ public class menu_auto_back : MonoBehaviour
 			opcje_menu.nieklik = false;
 		}
 	}
-
-
-    public virtual void Main() { }
 }

@@ -19,7 +19,4 @@ public class menu_exit : MonoBehaviour
 		yield return new WaitForSeconds (0.5f);
 		Application.Quit();
 	}
-
-
-    public virtual void Main() { }
 }

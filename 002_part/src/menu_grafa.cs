@@ -56,7 +56,4 @@ public class menu_grafa : MonoBehaviour
 		 PlayerPrefs.SetInt("grafa",(grafa));
 
 	}
-
-
-    public virtual void Main() { }
 }

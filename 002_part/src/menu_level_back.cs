@@ -32,7 +32,4 @@ public class menu_level_back : MonoBehaviour
 			opcje_menu.nieklik = false;
 		}
 	}
-
-
-    public virtual void Main() { }
 }

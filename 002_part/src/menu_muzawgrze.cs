@@ -30,7 +30,4 @@ public class menu_muzawgrze : MonoBehaviour
 		 PlayerPrefs.SetInt("muzawgrze",(muzawgrze));
 			 	
 		}
-
-
-    public virtual void Main() { }
 }

@@ -13,9 +13,4 @@ public class menu_obracajnadysku : MonoBehaviour
 		gameObject.transform.eulerAngles = angles;
 		
 	}
-	
-	
-
-
-    public virtual void Main() { }
 }

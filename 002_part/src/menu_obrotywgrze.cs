@@ -30,7 +30,4 @@ public class menu_obrotywgrze : MonoBehaviour
 		 PlayerPrefs.SetInt("obracaj",(obracaj));
 			 	
 		}
-
-
-    public virtual void Main() { }
 }

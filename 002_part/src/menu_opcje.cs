@@ -31,7 +31,4 @@ public class menu_opcje : MonoBehaviour
 			opcje_menu.nieklik = false;
 		}
 	}
-
-
-    public virtual void Main() { }
 }

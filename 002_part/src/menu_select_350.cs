@@ -141,8 +141,4 @@ public class menu_select_350 : MonoBehaviour
 			opcje_menu.nieklik = false;
 		}
 	}
-	
-	public virtual void  Main()
-	{
-	}
 }
