@@ -12,9 +12,9 @@ public class menu : MonoBehaviour
 		// Time scale is reset before loading scene 0; dogarazu 1 makes the menu skip its intro.
 		Time.timeScale = 1;
 		
-		PlayerPrefs.SetInt("bank",(zasady.kasa));
+		PlayerPrefs.SetInt("bank",zasady.kasa);
 		
-		PlayerPrefs.SetInt("dogarazu",(1));
+		PlayerPrefs.SetInt("dogarazu",1);
 		
 		audio.PlayOneShot(klik);
 		

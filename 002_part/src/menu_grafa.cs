@@ -21,7 +21,7 @@ public class menu_grafa : MonoBehaviour
 	/// </summary>
 	public virtual void  OnMouseDown (){
 		audio.PlayOneShot(klik);
-		 if ((grafa) == 0){
+		 if (grafa == 0){
 			 low.SetActive(true);
 			 medium.SetActive(false);
 			 high.SetActive(false);
@@ -29,7 +29,7 @@ public class menu_grafa : MonoBehaviour
 			 QualitySettings.SetQualityLevel(0,true);
 		 }
 		 
-		 if ((grafa) == 1){
+		 if (grafa == 1){
 			 low.SetActive(false);
 			 medium.SetActive(true);
 			 high.SetActive(false);
@@ -37,7 +37,7 @@ public class menu_grafa : MonoBehaviour
 			 QualitySettings.SetQualityLevel(1,true);
 		 }
 		 
-		 if ((grafa) == 2){
+		 if (grafa == 2){
 			 low.SetActive(false);
 			 medium.SetActive(false);
 			 high.SetActive(true);
@@ -45,7 +45,7 @@ public class menu_grafa : MonoBehaviour
 			 QualitySettings.SetQualityLevel(2,true);
 		 }
 		 
-		 if ((grafa) == 3){
+		 if (grafa == 3){
 			 low.SetActive(false);
 			 medium.SetActive(false);
 			 high.SetActive(false);
@@ -53,7 +53,7 @@ public class menu_grafa : MonoBehaviour
 			 QualitySettings.SetQualityLevel(3,true);
 		 }
 		 
-		 PlayerPrefs.SetInt("grafa",(grafa));
+		 PlayerPrefs.SetInt("grafa",grafa);
 
 	}
 }

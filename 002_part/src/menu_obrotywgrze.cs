@@ -14,20 +14,20 @@ public class menu_obrotywgrze : MonoBehaviour
 
 	public virtual void  OnMouseDown (){
 		audio.PlayOneShot(klik);
-		 if ((obracaj) == 0){
+		 if (obracaj == 0){
 			 muzanie.SetActive(true);
 			 muzatak.SetActive(false);
 			
 		 } else
 		 
-		 if ((obracaj) == 1){
+		 if (obracaj == 1){
 			 muzanie.SetActive(false);
 			 muzatak.SetActive(true);
 			
 		 }
 		 
 		 // kanister reads "obracaj" in Start, so the choice applies from the next level load.
-		 PlayerPrefs.SetInt("obracaj",(obracaj));
+		 PlayerPrefs.SetInt("obracaj",obracaj);
 			 	
 		}
 }

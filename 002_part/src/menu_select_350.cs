@@ -61,7 +61,7 @@ public class menu_select_350 : MonoBehaviour
 					menuauto.animation.Play("menuauto_ukryj");
 					// kopia is static, so only the most recently spawned preview car is reachable
 					// from any tile.
-					kopia = ((GameObject)(Instantiate(auto, new Vector3(-252.78f, 19, -9.94f), auto.transform.rotation)));
+					kopia = (GameObject)Instantiate(auto, new Vector3(-252.78f, 19, -9.94f), auto.transform.rotation);
 					((menu_obracajnadysku)kopia.GetComponent(typeof (menu_obracajnadysku))).enabled = true;
 					kamera_wmenu.target = kamerapoz_parametry;
 					// Lets the car menu's hide animation run before the parameter panel appears.
@@ -73,7 +73,7 @@ public class menu_select_350 : MonoBehaviour
 					bak.SetActive(false);
 					hample.SetActive(true);
 					topspeed.SetActive(true);
-					poziom_silnik.guiText.text = (PlayerPrefs.GetInt("3silnik")).ToString();
+					poziom_silnik.guiText.text = PlayerPrefs.GetInt("3silnik").ToString();
 					poziom_silnik_max.guiText.text = "/20";
 					if (PlayerPrefs.GetInt("3silnik") == 20)
 					{
@@ -83,9 +83,9 @@ public class menu_select_350 : MonoBehaviour
 					{
 						// Price grows linearly with the current level, e.g. engine level 4 costs 4
 						// * 195 = 780$; level 0 would show 0$.
-						poziom_silnik_cena.guiText.text = (("update for ") + (PlayerPrefs.GetInt("3silnik") * 195).ToString()) + "$";
+						poziom_silnik_cena.guiText.text = "update for " + (PlayerPrefs.GetInt("3silnik") * 195).ToString() + "$";
 					}
-					poziom_zawieszenie.guiText.text = (PlayerPrefs.GetInt("3zawieszenie")).ToString();
+					poziom_zawieszenie.guiText.text = PlayerPrefs.GetInt("3zawieszenie").ToString();
 					poziom_zawieszenie_max.guiText.text = "/15";
 					if (PlayerPrefs.GetInt("3zawieszenie") == 15)
 					{
@@ -93,9 +93,9 @@ public class menu_select_350 : MonoBehaviour
 					}
 					else
 					{
-						poziom_zawieszenie_cena.guiText.text = (("update for ") + (PlayerPrefs.GetInt("3zawieszenie") * 145).ToString()) + "$";
+						poziom_zawieszenie_cena.guiText.text = "update for " + (PlayerPrefs.GetInt("3zawieszenie") * 145).ToString() + "$";
 					}
-					poziom_hample.guiText.text = (PlayerPrefs.GetInt("3hample")).ToString();
+					poziom_hample.guiText.text = PlayerPrefs.GetInt("3hample").ToString();
 					poziom_hample_max.guiText.text = "/10";
 					if (PlayerPrefs.GetInt("3hample") == 10)
 					{
@@ -103,9 +103,9 @@ public class menu_select_350 : MonoBehaviour
 					}
 					else
 					{
-						poziom_hample_cena.guiText.text = (("update for ") + (PlayerPrefs.GetInt("3hample") * 130).ToString()) + "$";
+						poziom_hample_cena.guiText.text = "update for " + (PlayerPrefs.GetInt("3hample") * 130).ToString() + "$";
 					}
-					poziom_topspeed.guiText.text = (PlayerPrefs.GetInt("3topspeed")).ToString();
+					poziom_topspeed.guiText.text = PlayerPrefs.GetInt("3topspeed").ToString();
 					poziom_topspeed_max.guiText.text = "/10";
 					if (PlayerPrefs.GetInt("3topspeed") == 10)
 					{
@@ -113,7 +113,7 @@ public class menu_select_350 : MonoBehaviour
 					}
 					else
 					{
-						poziom_topspeed_cena.guiText.text = (("update for ") + (PlayerPrefs.GetInt("3topspeed") * 140).ToString()) + "$";
+						poziom_topspeed_cena.guiText.text = "update for " + (PlayerPrefs.GetInt("3topspeed") * 140).ToString() + "$";
 					}
 				}
 				else

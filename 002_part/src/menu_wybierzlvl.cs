@@ -81,9 +81,9 @@ public class menu_wybierzlvl : MonoBehaviour
 	{
 		// The camera scroll position and chosen stage and level are stored in PlayerPrefs before
 		// scene index 1 loads.
-		PlayerPrefs.SetInt("s1przesunnalvl", (int)kamera_wmenu.pozlvl);
-		PlayerPrefs.SetInt("stage", (int)stage);
-		PlayerPrefs.SetInt("lvl", (int)lvl);
+		PlayerPrefs.SetInt("s1przesunnalvl", kamera_wmenu.pozlvl);
+		PlayerPrefs.SetInt("stage", stage);
+		PlayerPrefs.SetInt("lvl", lvl);
 		
 		audio.PlayOneShot(klik);	
 		// The short wait lets the click sound start before the scene changes.

@@ -10,7 +10,7 @@ public class restart : MonoBehaviour {
     PlayerPrefs.SetInt("bank", zasady.kasa);
     audio.PlayOneShot(klik);
     // Saves meta.lvl only when it differs from the stored value.
-    if (meta.lvl != PlayerPrefs.GetInt("lvl")) PlayerPrefs.SetInt("lvl", (int) meta.lvl);
+    if (meta.lvl != PlayerPrefs.GetInt("lvl")) PlayerPrefs.SetInt("lvl", meta.lvl);
     Application.LoadLevel(1);
   }
 
