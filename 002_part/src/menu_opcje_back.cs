@@ -101,8 +101,6 @@ public class menu_opcje_back : MonoBehaviour {
 	public IEnumerator OnMouseDown () {
 
 		
-		bool petla = true;
-		
 		
 		
 		if (opcje_menu.nieklik != true){ opcje_menu.nieklik = true;
@@ -114,7 +112,7 @@ public class menu_opcje_back : MonoBehaviour {
 		menuglowne.animation.Play("menuglowne_poka");
 		
 		// Polls every 0.1 s until the animation stops; nieklik is only cleared after that.
-		while(menuglowne.animation.IsPlaying("menuglowne_poka") == petla){
+		while(menuglowne.animation.IsPlaying("menuglowne_poka")){
 			yield return new WaitForSeconds(0.1f);
 		}
 		opcje_menu.nieklik = false;

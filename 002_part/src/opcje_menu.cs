@@ -88,21 +88,21 @@ select1.SetActive(true);
 select2.SetActive(true);
 select3.SetActive(true);
 
-int x=PlayerPrefs.GetInt("fura");
+int jakafura=PlayerPrefs.GetInt("fura");
 
 // Reselects the car stored in fura by replaying its button's click; any other value leaves no car
 // selected.
-if(x==1)//z co wygrało
+if(jakafura==1)//z co wygrało
 {
 land = guzik_land.GetComponent<menu_select_land>();
 StartCoroutine(land.OnMouseDown());
 }
-else if(x==2)
+else if(jakafura==2)
 {
 audi = guzik_audi.GetComponent<menu_select_audi>();
 StartCoroutine(audi.OnMouseDown());
 }
-else if(x==3)
+else if(jakafura==3)
 {
 nissan = guzik_350.GetComponent<menu_select_350>();
 StartCoroutine(nissan.OnMouseDown());

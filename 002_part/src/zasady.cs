@@ -12,13 +12,13 @@ public class zasady : MonoBehaviour {
     koniec = false;
     faul = false;
     rezerwa = false;
-    var a = PlayerPrefs.GetInt("fura");
+    var jakafura = PlayerPrefs.GetInt("fura");
     // Car 1 gains the saved 1waha; any other fura value leaves benamax unchanged.
-    if (a == 1) benamax = 30 + PlayerPrefs.GetInt("1waha");
+    if (jakafura == 1) benamax = 30 + PlayerPrefs.GetInt("1waha");
     else
-    if (a == 2) benamax = 30;
+    if (jakafura == 2) benamax = 30;
     else
-    if (a == 3) benamax = 30;
+    if (jakafura == 3) benamax = 30;
     bena = benamax;
     kasa = PlayerPrefs.GetInt("bank");
     kasao.guiText.text = kasa.ToString() + "$";
