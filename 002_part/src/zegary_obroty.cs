@@ -31,18 +31,16 @@ public GameObject wskazowka;
                 {
                     // Angle grows linearly with engine speed, e.g. 1000 RPM with dozera 30 gives
                     // -100 - 30 = -130 degrees.
-                    float y = -CarControl.EngineRPM / 10 - dozera;
-                    Vector3 temp = wskazowka.transform.eulerAngles;
-                    temp.z = y;
-                    wskazowka.transform.eulerAngles = temp;
+                    Vector3 angles = wskazowka.transform.eulerAngles;
+                    angles.z = -CarControl.EngineRPM / 10 - dozera;
+                    wskazowka.transform.eulerAngles = angles;
                 }
                 else
                 {
                     // At 2200 RPM or more the needle is held at -250 degrees.
-                    int y = -250;
-                     Vector3 temp = wskazowka.transform.eulerAngles;
-                    temp.z = y;
-                    wskazowka.transform.eulerAngles = temp;
+                    Vector3 angles = wskazowka.transform.eulerAngles;
+                    angles.z = -250;
+                    wskazowka.transform.eulerAngles = angles;
                 }
             }
             // Negative RPM uses the mirrored formula, so -1000 also gives -130; exactly 0 RPM
@@ -51,17 +49,15 @@ public GameObject wskazowka;
             {
                 if (CarControl.EngineRPM > -2200)
                 {
-                    float y = CarControl.EngineRPM / 10 - dozera;
-                    Vector3 temp = wskazowka.transform.eulerAngles;
-                    temp.z = y;
-                    wskazowka.transform.eulerAngles = temp;
+                    Vector3 angles = wskazowka.transform.eulerAngles;
+                    angles.z = CarControl.EngineRPM / 10 - dozera;
+                    wskazowka.transform.eulerAngles = angles;
                 }
                 else
                 {
-                    int y = -250;
-                     Vector3 temp = wskazowka.transform.eulerAngles;
-                    temp.z = y;
-                    wskazowka.transform.eulerAngles = temp;
+                    Vector3 angles = wskazowka.transform.eulerAngles;
+                    angles.z = -250;
+                    wskazowka.transform.eulerAngles = angles;
                 }
             }
 
@@ -79,10 +75,9 @@ public GameObject wskazowka;
 		// Raises the needle one degree per second until it reads 350.
 		while(wskazowka.transform.eulerAngles.z < 350 && !zasady.koniec)
 		{
-            float y = wskazowka.transform.eulerAngles.z+1;
-            Vector3 temp = wskazowka.transform.eulerAngles;
-            temp.z = y;
-            wskazowka.transform.eulerAngles = temp;
+            Vector3 angles = wskazowka.transform.eulerAngles;
+            angles.z = wskazowka.transform.eulerAngles.z+1;
+            wskazowka.transform.eulerAngles = angles;
 			yield return new WaitForSeconds(1);
 		}
 	}

@@ -8,10 +8,9 @@ public class zegary_predkosc : MonoBehaviour {
         if (!zasady.koniec)
         {
                 // Speed 50 gives -59 degrees, a fixed 9 degree offset.
-                float y = -CarControl.Speed - 9;
-            Vector3 temp = gameObject.transform.eulerAngles;
-            temp.z = y;
-            gameObject.transform.eulerAngles = temp;
+            Vector3 angles = gameObject.transform.eulerAngles;
+            angles.z = -CarControl.Speed - 9;
+            gameObject.transform.eulerAngles = angles;
         }
 	}
 }
