@@ -76,7 +76,7 @@ public GameObject wskazowka;
 		while(wskazowka.transform.eulerAngles.z < 350 && !zasady.koniec)
 		{
             Vector3 angles = wskazowka.transform.eulerAngles;
-            angles.z = wskazowka.transform.eulerAngles.z+1;
+            angles.z += 1;
             wskazowka.transform.eulerAngles = angles;
 			yield return new WaitForSeconds(1);
 		}
